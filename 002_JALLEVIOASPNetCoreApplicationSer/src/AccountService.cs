@@ -60,8 +60,9 @@ public class AccountService : IAccountService
     public async Task<(SignInResult Result, string? Token)> LoginAsync(LoginDto model)
     {
         // Failed attempts do not count toward lockout. A successful sign-in also sets a persistent
-        // cookie alongside the token.
-        var result = await _signInManager.PasswordSignInAsync(model.email, model.password, isPersistent: true, lockoutOnFailure: false);
+        // cookie alongside the token. The sign-in takes a user name, so the one of the account with
+        // this email is looked up; an unknown email signs in nobody.
+        var result = await _signInManager.PasswordSignInAsync((await _userManager.FindByEmailAsync(model.email))?.UserName ?? "", model.password, isPersistent: true, lockoutOnFailure: false);
 
         // On failure the token is an empty string, not null.
         if (!result.Succeeded)

@@ -15,7 +15,7 @@ namespace JALLEVIO.ASPNetCore.Application.Services.Interfaces
 		/// Returns the Identity SignInResult paired with a second string value supplied by the
 		/// implementation.
 		/// </summary>
-		Task<(SignInResult, string)> LoginAsync(LoginDto model);
+		Task<(SignInResult Result, string? Token)> LoginAsync(LoginDto model);
 
 		Task LogoutAsync();
 	}

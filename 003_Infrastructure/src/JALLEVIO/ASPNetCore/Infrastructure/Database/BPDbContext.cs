@@ -1,14 +1,15 @@
 using JALLEVIO.ASPNetCore.Domain.Entities;
 using JALLEVIO.ASPNetCore.Infrastructure.Database.Seedenig;
+using Microsoft.AspNetCore.Identity.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 
 namespace JALLEVIO.ASPNetCore.Infrastructure.Database;
 
 /// <summary>
-/// The single EF Core context for articles, media, comments and sources; migrations are generated
+/// The single EF Core context for articles, media, comments, sources and the Identity store; migrations are generated
 /// by comparing its model with BPDbContextModelSnapshot.
 /// </summary>
-public class BPDbContext : DbContext
+public class BPDbContext : IdentityDbContext<User, Role, int>
 {
     public DbSet<Article> Articles { get; set; }
     public DbSet<Media> Media { get; set; }
@@ -25,6 +26,8 @@ public class BPDbContext : DbContext
     /// </summary>
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {
+        base.OnModelCreating(modelBuilder);
+
         var articleSeed = new ArticleSeed();
         // Articles are registered before the rows that cite their IDs, although no foreign keys
         // exist in the model to enforce it.
