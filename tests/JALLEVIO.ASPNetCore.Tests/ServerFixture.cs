@@ -15,12 +15,13 @@ public class ServerFixture : IDisposable
     public WebApplicationFactory<Program> Factory { get; }
     public HttpClient Client { get; }
 
+    private const string ConnectionString = "Server=127.0.0.1;Port=3306;Database=bpdb_test;User=bp;Password=bp";
+
     public ServerFixture()
     {
-        Environment.SetEnvironmentVariable("ConnectionStrings__BPDb",
-            "Server=127.0.0.1;Port=3306;Database=bpdb_test;User=bp;Password=bp");
+        Environment.SetEnvironmentVariable("ConnectionStrings__BPDb", ConnectionString);
         var options = new DbContextOptionsBuilder<BPDbContext>()
-            .UseMySql("Server=127.0.0.1;Port=3306;Database=bpdb_test;User=bp;Password=bp", new MariaDbServerVersion(new Version(10, 11)))
+            .UseMySql(ConnectionString, new MariaDbServerVersion(new Version(10, 11)))
             .Options;
         using (var context = new BPDbContext(options))
             context.Database.EnsureDeleted();
