@@ -16,21 +16,21 @@ public partial class AccountService : IAccountService
     {
         // The email is used as the user name too, which is why a later sign-in by email finds this
         // account.
-        var user = new User { UserName = model.Email, Email = model.Email, profilePic = model.profilePic};
+        var user = new User { UserName = model.email, Email = model.email };
         // Password rule failures and duplicate names come back as errors inside the
         // IdentityResult.
-        return await _userManager.CreateAsync(user, model.Password);
+        return await _userManager.CreateAsync(user, model.password);
     }
 
     public async Task<(SignInResult, string)> LoginAsync(LoginDto model)
     {
         // The two false arguments make the cookie non-persistent and leave failed attempts out of
         // lockout counting.
-        var result = await _signInManager.PasswordSignInAsync(model.Email, model.Password, false, false);
+        var result = await _signInManager.PasswordSignInAsync(model.email, model.password, false, false);
         
         if(result.Succeeded)
         {
-            var user = await _signInManager.UserManager.FindByEmailAsync(model.Email);
+            var user = await _signInManager.UserManager.FindByEmailAsync(model.email);
 
             if(user is not null)
             {
