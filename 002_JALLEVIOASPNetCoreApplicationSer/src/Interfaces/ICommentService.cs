@@ -9,9 +9,6 @@ public interface ICommentService
     Task<IList<Comment>> SelectAll();
     Task<Comment> GetById(int id);
 
-    /// <summary>
-    /// Create takes a Comment; the parameter is named order but holds the comment to store.
-    /// </summary>
-    Task Create(Comment order);
+    Task Create(Comment comment);
     Task<bool> Delete(int id);
 }

@@ -10,6 +10,6 @@ public interface IMediaService
     /// <summary>
     /// Returns nothing; callers needing the new record's id can read it back through GetTheLast.
     /// </summary>
-    Task Create(Media order);
+    Task Create(Media media);
     Task<bool> Delete(int id);
 }

@@ -10,6 +10,6 @@ public interface ISourceService
     /// </summary>
     Task<Dictionary<string, string>> GetByArticle(int id);
     Task<Source> GetTheLast();
-    Task Create(Source order);
+    Task Create(Source source);
     Task<bool> Delete(int id);
 }

@@ -14,7 +14,7 @@ namespace JALLEVIO.ASPNetCore.Application.Services.Interfaces
         Task<IList<Article>> SelectAll();
         Task<Article> GetById(int id);
         Task<Article> GetTheLast();
-        Task Create(Article order);
+        Task Create(Article article);
         /// <summary>
         /// Delete gives back a bool, so callers must check it to learn the outcome.
         /// </summary>

@@ -17,7 +17,7 @@ namespace JALLEVIO.ASPNetCore.Application.Services.Interfaces
         Task<IList<Comment>> SelectForArticle(int articleId);
         Task<IList<Comment>> SelectAll();
         Task<Comment> GetById(int id);
-        Task Create(Comment order);
+        Task Create(Comment comment);
 
         Task<bool> Delete(int id);
 	}

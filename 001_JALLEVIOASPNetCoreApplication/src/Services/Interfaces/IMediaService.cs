@@ -15,7 +15,7 @@ namespace JALLEVIO.ASPNetCore.Application.Services.Interfaces
 		/// </summary>
 		Task<Media> GetByArticle(int id);
 		Task<Media> GetTheLast();
-		Task Create(Media order);
+		Task Create(Media media);
         Task<bool> Delete(int id);
 	}
 }

@@ -16,7 +16,7 @@ namespace JALLEVIO.ASPNetCore.Application.Services.Interfaces
         /// </summary>
         Task<Dictionary<string,string>> GetByArticle(int id);
 		Task<Source> GetTheLast();
-		Task Create(Source order);
+		Task Create(Source source);
 		Task<bool> Delete(int id);
 	}
 }
