@@ -35,8 +35,7 @@ public partial class AccountService : IAccountService
             if(user is not null)
             {
                 // Falls back to the email when no user name is set.
-                string username = user.UserName ?? user.Email!;
-                return (result, username);
+                return (result, user.UserName ?? user.Email!);
             } 
         }
         // An empty name is returned on a failed sign-in or when the user lookup finds nothing.

@@ -25,14 +25,12 @@ public partial class ArticleService : IArticleService
 
     public async Task<Article> GetById(int id)
     {
-        var article = await _uow.Article.SelectById(id);
-        return article;
+        return await _uow.Article.SelectById(id);
     }
 
     public async Task<Article> GetTheLast()
     {
-        var article = await _uow.Article.GetLast();
-        return article;
+        return await _uow.Article.GetLast();
     }
 
     public async Task<IList<Article>> SelectAll()

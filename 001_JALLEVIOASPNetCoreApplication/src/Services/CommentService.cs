@@ -23,8 +23,7 @@ public partial class CommentService : ICommentService
 
     public async Task<Comment> GetById(int id)
     {
-        var comment = await _uow.Comment.SelectById(id);
-        return comment;
+        return await _uow.Comment.SelectById(id);
     }
 
     public async Task<IList<Comment>> SelectAll()

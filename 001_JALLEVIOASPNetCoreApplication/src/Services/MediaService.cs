@@ -23,19 +23,16 @@ public partial class MediaService : IMediaService
 
     public async Task<Media> GetById(int id)
     {
-        var media = await _uow.Media.SelectById(id);
-        return media;
+        return await _uow.Media.SelectById(id);
     }
 
     public async Task<Media> GetByArticle(int id)
     {
-        var media = await _uow.Media.GetFromArticle(id);
-        return media;
+        return await _uow.Media.GetFromArticle(id);
     }
 
     public async Task<Media> GetTheLast()
     {
-        var media = await _uow.Media.GetLast();
-        return media;
+        return await _uow.Media.GetLast();
     }
 }

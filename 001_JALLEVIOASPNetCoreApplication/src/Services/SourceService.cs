@@ -23,8 +23,7 @@ public partial class SourceService : ISourceService
 
     public async Task<Source> GetById(int id)
     {
-        var note = await _uow.Source.SelectById(id);
-        return note;
+        return await _uow.Source.SelectById(id);
     }
 
     public async Task<Dictionary<string, string>> GetByArticle(int id)
@@ -43,7 +42,6 @@ public partial class SourceService : ISourceService
 
     public async Task<Source> GetTheLast()
     {
-        var note = await _uow.Source.GetLast();
-        return note;
+        return await _uow.Source.GetLast();
     }
 }

@@ -17,27 +17,23 @@ public partial class UserService : IUserService
 
     public async Task<User> GetById(int id)
     {
-        var user = await _uow.User.SelectById(id);
-        return user;
+        return await _uow.User.SelectById(id);
     }
 
     public async Task<User> GetByEmail(string email)
     {
-        var author = await _uow.User.SelectByEmail(email);
-        return author;
+        return await _uow.User.SelectByEmail(email);
     }
 
     public async Task<User> GetTheLast()
     {
-        var author = await _uow.User.GetLast();
-        return author;
+        return await _uow.User.GetLast();
     }
 
     public async Task<IList<string>> GetRole(int id)
     {
         // The result is a list because a user can hold more than one role.
-        var roles = await _uow.User.GetUserRole(id);
-        return roles;
+        return await _uow.User.GetUserRole(id);
     }
 
     public async Task<(bool success, string message)> Delete(int id)
